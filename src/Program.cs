@@ -26,9 +26,8 @@ namespace ConsoleApplication1
             {
                 process = null;
             }
-            // The name check spans all processes, so any running python counts as success even if
-            // this launch already exited.
-            if (process == null || Process.GetProcessesByName("python").Length == 0)
+            // Only this launch counts: it failed if it already exited with an error.
+            if (process == null || process.HasExited && process.ExitCode != 0)
             {
                 if (process != null && !process.HasExited)
                 {
