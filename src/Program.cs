@@ -14,7 +14,7 @@ namespace ConsoleApplication1
             ProcessStartInfo processStartInfo = new ProcessStartInfo
             {
                 FileName = "python",
-                Arguments = Path.Combine(Directory.GetCurrentDirectory(), "resourses", "unui.py")
+                Arguments = "\"" + Path.Combine(Directory.GetCurrentDirectory(), "resourses", "unui.py") + "\""
             };
             Process process;
             try
